@@ -135,7 +135,7 @@ namespace brivatro
                 {
                     strSql.Append("  and     A.[姓名]  like  '%" + SqlText(this.Fname.Text.Trim()) + "%'");
                 }
-                if ((this.RYLX.SelectedIndex != 0))
+                if ((this.RYLX.SelectedIndex > 0))
                 {
                     strSql.Append("  and     A.[identity]=" + (Convert.ToInt32(this.RYLX.SelectedIndex) - 1));
                 }
@@ -163,6 +163,8 @@ namespace brivatro
                 if (DT.Rows.Count == 0)
                 {
                     list.Clear();
+                    IDlist = "";
+                    GLnum = "0";
                     dataGridView1.DataSource = null;
                     groupBox1.Text = "参会人员明细";
                     MessageBox.Show("未查询到符合条件报名人员明细！    ", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

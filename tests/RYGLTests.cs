@@ -257,6 +257,9 @@ namespace brivatro.Tests
             Assert.Equal("提示:参会人员与会议关联，请重试！", boxes.Last());
             Assert.Equal(5, boxes.Count);
             Assert.True(form.Visible);
+            Click("SelectDXJL");
+            Click("button2");
+            Assert.Equal("提示:请查询需要关联的参会人员！         ", boxes.Last());
         }
 
         [Fact]
