@@ -137,7 +137,7 @@ namespace brivatro
                 }
                 if ((this.RYLX.SelectedIndex > 0))
                 {
-                    strSql.Append("  and     A.[identity]=" + (Convert.ToInt32(this.RYLX.SelectedIndex) - 1));
+                    strSql.Append("  and     A.[identity]=" + (this.RYLX.SelectedIndex - 1));
                 }
                 if ((this.SQlist.SelectedIndex != 0))
                 {
@@ -157,8 +157,7 @@ namespace brivatro
                 }
                 strSql.Append("    order    by   A.报名时间   DESC  ");
 
-                System.Data.DataTable DT = new System.Data.DataTable();
-                DT = MYSQL.dt(strSql.ToString());
+                System.Data.DataTable DT = MYSQL.dt(strSql.ToString());
 
                 if (DT.Rows.Count == 0)
                 {
@@ -211,7 +210,7 @@ namespace brivatro
                 String strs = "SELECT   MTName+'('+MTLX+')'  FROM [Lyyenroll].[dbo].[Velmetra_MTMX]  where  MTID='" + SqlText(MTID) + "'";
                 String meetingDetail = MYSQL.Scalar(strs);
 
-                DialogResult dr = MessageBox.Show("请确认是否将列表内以下人员与会议关联？  \r\n\r\n会议名称：" + meetingDetail + "\r\n关联人数：" + GLnum + "",
+                DialogResult dr = MessageBox.Show("请确认是否将列表内以下人员与会议关联？  \r\n\r\n会议名称：" + meetingDetail + "\r\n关联人数：" + GLnum,
                        "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 if (dr == DialogResult.Yes)
@@ -220,9 +219,7 @@ namespace brivatro
 
                     System.Text.StringBuilder strSql = new System.Text.StringBuilder();
                     strSql.AppendFormat(MYSQL.Scalar(sqls0), SqlText(MTID), SqlText(MYSQL.Admin), IDlist);
-                    int DT = 0;
-
-                    DT = MYSQL.NonQuery(strSql.ToString())/3;
+                    int DT = MYSQL.NonQuery(strSql.ToString())/3;
 
                     if (DT >=1)
                     {
