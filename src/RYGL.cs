@@ -219,11 +219,11 @@ namespace brivatro
 
                     System.Text.StringBuilder strSql = new System.Text.StringBuilder();
                     strSql.AppendFormat(MYSQL.Scalar(sqls0), SqlText(MTID), SqlText(MYSQL.Admin), IDlist);
-                    int DT = MYSQL.NonQuery(strSql.ToString())/3;
+                    int linkedCount = MYSQL.NonQuery(strSql.ToString())/3;
 
-                    if (DT >=1)
+                    if (linkedCount >=1)
                     {
-                        MessageBox.Show("参会人员与会议关联成功！      \r\n\r\n关联成功人数：" + DT, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("参会人员与会议关联成功！      \r\n\r\n关联成功人数：" + linkedCount, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         string Spname = "EXEC    [Lyyenroll].[dbo].[Velmetra_Meeting_GX]   '" + SqlText(MTID) + "','" + SqlText(MYSQL.Admin) + "'";
                         MYSQL.NonQuery(Spname);
